@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MrSingleton : MonoBehaviour {
+	public Sprite[] sprites;
+	public int[] scoreboard;
+	public int[] points;
+}
