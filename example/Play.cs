@@ -54,7 +54,8 @@ public class Play {
 			Console.WriteLine("switches up: " + string.Join(" ", switches.isUp)
 				+ " at " + string.Join(" ", Enumerable.Range(0, 4).Select(i => switches.transform.GetChild(i).position.y.ToString("F2")))
 				+ "; keys on: " + string.Join(" ", Enumerable.Range(0, 9).Where(i => numpad.activeKeys[i / 3, i % 3]))
-				+ "; screens: " + string.Join(" ", perillas.screenNumber));
+				+ "; screens: " + string.Join(" ", perillas.screenNumber)
+				+ "; bars: " + string.Join(" ", Enumerable.Range(0, 6).Select(i => GameObject.Find("Score" + i).transform.GetChild(1).localScale.x.ToString("F2"))));
 		}
 		Console.WriteLine("scoreboard: " + string.Join(" ", single.scoreboard) + "; points: " + string.Join(" ", single.points) + "; scene: " + Engine.scene);
 	}

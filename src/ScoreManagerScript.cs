@@ -10,6 +10,7 @@ public class ScoreManagerScript : MonoBehaviour
 
     float minLength = 0.0f;
     float maxLength = 0.6922971f;
+    Vector3[] baseScale = new Vector3[6];
     // Start is called before the first frame update
     void Start()
     {
@@ -17,6 +18,7 @@ public class ScoreManagerScript : MonoBehaviour
         for (int i = 0; i < 6; i++)
         {
             GameObject.Find("Score" + i).transform.Find("GameObject").GetComponent<SpriteRenderer>().sprite = single.sprites[i];
+            baseScale[i] = GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale;
             GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale = GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale + new Vector3(maxLength/single.scoreboard[i], 0, 0);
         }
     }
@@ -26,7 +28,7 @@ public class ScoreManagerScript : MonoBehaviour
     {
         for (int i = 0; i < 6; i++)
         {
-            GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale = Vector3.Lerp(GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale, GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale = GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale + new Vector3(maxLength / (single.scoreboard[i] + single.points[i]), 0, 0),0.3f);
+            GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale = Vector3.Lerp(GameObject.Find("Score" + i).transform.Find("VidaLargaBlanda").transform.localScale, baseScale[i] + new Vector3(maxLength / (single.scoreboard[i] + single.points[i]), 0, 0),0.3f);
         }
         if (!ending)
         {

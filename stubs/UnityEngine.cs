@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, which does not run here: only the members that src/ and example/Play.cs call.
+// A plain stand-in for the Unity engine, which does not run here: only the members that are called.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -27,12 +27,12 @@ public class PlayTests {
 
 	[Fact]
 	public void KnobGoesRoundFromNineToZero () {
-		Assert.Contains("screens: 1 0 1\nscoreboard", Run(string.Concat(Enumerable.Repeat("SwitchNumber Perilla1\n", 9))));
+		Assert.Contains("screens: 1 0 1;", Run(string.Concat(Enumerable.Repeat("SwitchNumber Perilla1\n", 9))));
 	}
 
 	[Fact]
 	public void ScoreScreenAddsThePointsAndLoadsTheLobbyAfterTenSeconds () {
-		Assert.Contains("scoreboard: 1 2 3 4 5 6; points: 3 0 1 0 2 0; scene: \n", Run("wait 9\n"));
+		Assert.Contains("bars: 1.17 1.35 1.17 1.17 1.10 1.12\nscoreboard: 1 2 3 4 5 6; points: 3 0 1 0 2 0; scene: \n", Run("wait 9\n"));
 		Assert.EndsWith("scoreboard: 4 2 4 4 7 6; points: 0 0 0 0 0 0; scene: Lobby\n", Run("wait 11\n"));
 	}
 }
