@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class NumpadManagerScript : MonoBehaviour {
 	public bool[,] activeKeys;
-	GameObject[] NumbpadObj;
+	GameObject[] NumpadObj;
 
 	void Start () {
-		NumbpadObj = GameObject.FindGameObjectsWithTag("Numpad");
+		NumpadObj = GameObject.FindGameObjectsWithTag("Numpad");
 		activeKeys = new bool[3,3];
 	}
 
